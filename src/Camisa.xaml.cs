@@ -828,7 +828,7 @@ public partial class Camisa : ContentPage
             sucessMessage = "Hintergrund erfolgreich in der Galerie gespeichert.";
         }
 
-        else if (idioma == "JP")
+        else if (idioma == "JA")
         {
             Btn_Save.Text = "保存";
             Btn_Share.Text = "共有";

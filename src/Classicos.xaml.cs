@@ -40,7 +40,7 @@ public partial class Classicos : ContentPage
 		{
 			BotaoVoltar.Text = "Zurück";
 		}
-		else if(idioma=="JP")
+		else if(idioma=="JA")
 		{
 			BotaoVoltar.Text = "戻る";
 		}

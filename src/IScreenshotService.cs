@@ -1,5 +1,5 @@
 /// <summary>
-/// Declared in the global namespace, which the Android implementation aliases explicitly.
+/// Declared in the global namespace, where the Android implementation finds it.
 /// </summary>
 public interface IScreenshotService
 {

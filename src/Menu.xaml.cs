@@ -73,7 +73,7 @@ public partial class Menu : ContentPage
             btnThird.Text = "Drittes";
             BotaoVoltar.Text = "Zurück";
         }
-        else if (language == "JP")
+        else if (language == "JA")
         {
 
             btnHome.Text = "ホーム";

@@ -1,5 +1,3 @@
-using IScreenshotService = global::IScreenshotService;
-
 using Android.Content;
 
 using Android.Graphics;
