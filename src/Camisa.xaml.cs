@@ -836,6 +836,7 @@ public partial class Camisa : ContentPage
 
             defaultname = "ここに名前を入力してください";
             Entry_name.Text = defaultname;
+            sucessMessage = "壁紙をギャラリーに保存しました。";
         }
 
         else

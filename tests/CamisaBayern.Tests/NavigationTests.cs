@@ -67,10 +67,16 @@ public class NavigationTests
     [Fact]
     public void A_Japanese_phone_gets_Japanese_past_MainPage()
     {
-        string screen = Phones.Open("ja-JP", "2024/2025").Screen();
+        var phone = Phones.Open("ja-JP", "2024/2025");
+        string screen = phone.Screen();
         Assert.Contains("button: ホーム", screen);
         Assert.Contains("button: アウェイ", screen);
         Assert.Contains("button: サード", screen);
         Assert.Contains("button: 戻る", screen);
+
+        phone.Tap("ホーム");
+        Assert.Contains("entry Entry_name: ここに名前を入力してください", phone.Screen());
+        phone.Tap("保存");
+        Assert.Contains("alert: Sucesss: 壁紙をギャラリーに保存しました。 [OK]", Handset.Events);
     }
 }
