@@ -106,9 +106,12 @@ public sealed class Handheld
     }
 
     /// <summary>A view's x:Name, found on the page that holds it.</summary>
-    string NameOf(Element view) =>
-        Page.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-            .FirstOrDefault(f => ReferenceEquals(f.GetValue(Page), view))?.Name ?? "";
+    string NameOf(Element view)
+    {
+        var page = Page;
+        return page.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .FirstOrDefault(f => ReferenceEquals(f.GetValue(page), view))?.Name ?? "";
+    }
 
     /// <summary>
     /// The phone's main thread: it runs what the app posts to it, one piece at a time, and a

@@ -18,7 +18,10 @@ while ((line = Console.ReadLine()) is not null && line.Trim() != "quit")
         if (words[0] == "tap" && words.Length == 2)
             phone.Tap(words[1]);
         else if (words[0] == "type" && words.Length == 2)
-            phone.Type(words[1].Split(' ', 2)[0], words[1].Split(' ', 2).ElementAtOrDefault(1) ?? "");
+        {
+            string[] entry = words[1].Split(' ', 2);
+            phone.Type(entry[0], entry.ElementAtOrDefault(1) ?? "");
+        }
         else
             Console.WriteLine("commands: tap <button text>, type <entry x:Name> <text>, quit");
         Console.Write(phone.Report());
