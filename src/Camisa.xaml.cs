@@ -104,7 +104,8 @@ public partial class Camisa : ContentPage
         // be laid out before the screen is captured. Without it, the entries or buttons could
         // still appear in the image.
         await Task.Delay(10);
-        if (await RequestStoragePermissions())
+        bool saved = await RequestStoragePermissions();
+        if (saved)
         {
             byte[] screenshotBytes = await _screenshotService.CaptureScreenshotAsync();
             // The timestamp has one-second resolution. Two saves within the same second produce
@@ -118,8 +119,10 @@ public partial class Camisa : ContentPage
         Btn_Share.IsVisible = true;
         Btn_Voltar.IsVisible = true;
         admob.IsVisible = true;
-        await DisplayAlert("Sucesss", sucessMessage,
-        "OK");
+        // Without the permission nothing was saved, so there is no success to report.
+        if (saved)
+            await DisplayAlert("Sucesss", sucessMessage,
+            "OK");
         // The interstitial was requested in the constructor so it has time to load. It is shown
         // only after the user dismisses the alert, so the ad never covers the message.
         CrossMauiMTAdmob.Current.ShowInterstitial();

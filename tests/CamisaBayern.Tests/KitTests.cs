@@ -64,7 +64,7 @@ public class KitTests
         Handset.PromptAnswer = PermissionStatus.Denied;
         phone.Tap("Save");
         Assert.False(Directory.Exists(Path.Combine(Handset.Storage, "Pictures")));
-        Assert.DoesNotContain(Handset.Events, e => e.StartsWith("gallery"));
+        Assert.DoesNotContain(Handset.Events, e => e.StartsWith("gallery") || e.StartsWith("alert: Sucesss"));
     }
 
     [Fact]
