@@ -73,10 +73,10 @@ namespace Android.Content
 
         public Android.Net.Uri Insert(Android.Net.Uri uri, ContentValues values)
         {
-            string relative = Path.Combine(values.Values["relative_path"], values.Values["_display_name"]);
+            string relative = Path.Combine(values.Values[Android.Provider.MediaStore.IMediaColumns.RelativePath], values.Values[Android.Provider.MediaStore.IMediaColumns.DisplayName]);
             var item = new Android.Net.Uri($"{uri}/{files.Count + 1}");
             files[item.ToString()] = Path.Combine(Handset.Storage, relative);
-            Handset.Log($"gallery: {relative} ({values.Values["mime_type"]})");
+            Handset.Log($"gallery: {relative} ({values.Values[Android.Provider.MediaStore.IMediaColumns.MimeType]})");
             return item;
         }
 
@@ -105,6 +105,13 @@ namespace Android.Provider
 {
     public static class MediaStore
     {
+        public interface IMediaColumns
+        {
+            const string DisplayName = "_display_name";
+            const string MimeType = "mime_type";
+            const string RelativePath = "relative_path";
+        }
+
         public static class Images
         {
             public static class Media

@@ -21,7 +21,6 @@ namespace CamisaBayern.Platforms.Android
             // captured, not one page.
             global::Android.Views.View view = Platform.CurrentActivity.Window.DecorView.RootView;
             view.DrawingCacheEnabled = true;
-            byte[] numArray;
             // Sized to the view's current size at four bytes per pixel. For example, 1080x2400 is
             // about 10.4 MB before compression.
             using (Bitmap bitmap = Bitmap.CreateBitmap(view.Width, view.Height, Bitmap.Config.Argb8888))
@@ -32,12 +31,11 @@ namespace CamisaBayern.Platforms.Android
                     using (MemoryStream output = new MemoryStream())
                     {
                         // Quality 100 is the highest JPEG setting.
-                        bitmap.Compress(Bitmap.CompressFormat.Jpeg, 100, (Stream)output);
-                        numArray = output.ToArray();
+                        bitmap.Compress(Bitmap.CompressFormat.Jpeg, 100, output);
+                        return output.ToArray();
                     }
                 }
             }
-            return numArray;
         }
 
         public async Task SaveImageToGallery(byte[] imageData, string filename)
@@ -48,12 +46,12 @@ namespace CamisaBayern.Platforms.Android
             if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
             {
                 ContentValues contentValues = new ContentValues();
-                contentValues.Put("_display_name", filename);
-                contentValues.Put("mime_type", "image/jpeg");
-                contentValues.Put("relative_path", "Pictures/");
+                contentValues.Put(MediaStore.IMediaColumns.DisplayName, filename);
+                contentValues.Put(MediaStore.IMediaColumns.MimeType, "image/jpeg");
+                contentValues.Put(MediaStore.IMediaColumns.RelativePath, "Pictures/");
                 // A null Uri means no gallery entry was created, and then nothing is written.
                 global::Android.Net.Uri uri = Platform.AppContext.ContentResolver.Insert(MediaStore.Images.Media.ExternalContentUri, contentValues);
-                if (uri != (global::Android.Net.Uri)null)
+                if (uri != null)
                 {
                     using (Stream outputStream = Platform.AppContext.ContentResolver.OpenOutputStream(uri))
                     {
